@@ -205,6 +205,7 @@ namespace BRITEVIA
             // postpones the lock. When timing out is switched off, the timer is left as it is.
             if (Utils.getIsTimingOut())
             {
+                systimeer.Interval = Utils.getTimeoutTime();
                 systimeer.Enabled = false;
                 systimeer.Enabled = true;
             }

@@ -748,43 +748,11 @@ namespace BRITEVIA
 		 */
 		private void Form1_Resize(object sender, System.EventArgs e)
 		{
-			// This is passed by ref and is overwritten by LoadSysPwd with the stored, encrypted
-			// flag.
-			string encrypt = "TRUE";
 			if( Utils.getMinimized() )
 			{
 				this.panelNewPwd.Visible = false;
 				notifyIcon.Visible = true;
-				// system password need to check
-				pwd = px.LoadSysPwd( ref encrypt );
-
-				// With no stored system password, the panels and menus are left as they are, and
-				// no login is asked for.
-				if( !pwd.Equals("") )
-				{
-					// The encrypt value is true or false in string, and based on the returned value
-					// it needs to be decrypted and set the object.
-					if( en.decryptA( encrypt ) == "TRUE" || encrypt.Equals("") )
-					{
-						this.panelLogin.Visible = true; 
-						this.menuItem1.Enabled = false;
-						menuItem2.Enabled = false;
-						menuItem3.Enabled = false;
-						menuItem9.Enabled = false;
-						this.ActiveControl = this.butLogin;
-					}
-					else
-					{
-						this.panelLogin.Visible = false; 
-						menuItem1.Enabled = true;
-						menuItem2.Enabled = true;
-						menuItem3.Enabled = true;
-						menuItem9.Enabled = true;
-					}
-				}
-				// The password box is emptied on every minimize, so a typed password does not stay
-				// in it.
-				this.txtPassWord.Text = "";
+				this.lockWindow();
 
 				if( this.WindowState == FormWindowState.Minimized )
 				{
@@ -792,6 +760,58 @@ namespace BRITEVIA
 					// minimized; the tray icon then stays as the way back in.
 					this.Hide();
 				}
+			}
+		}
+
+		/*
+		 * Asks for the password again when one is stored and its toggle is on.
+		 */
+		private void lockWindow()
+		{
+			// This is passed by ref and is overwritten by LoadSysPwd with the stored, encrypted
+			// flag.
+			string encrypt = "TRUE";
+			// system password need to check
+			pwd = px.LoadSysPwd( ref encrypt );
+
+			// With no stored system password, the panels and menus are left as they are, and
+			// no login is asked for.
+			if( !pwd.Equals("") )
+			{
+				// The encrypt value is true or false in string, and based on the returned value
+				// it needs to be decrypted and set the object.
+				if( en.decryptA( encrypt ) == "TRUE" || encrypt.Equals("") )
+				{
+					this.panelLogin.Visible = true; 
+					this.menuItem1.Enabled = false;
+					menuItem2.Enabled = false;
+					menuItem3.Enabled = false;
+					menuItem9.Enabled = false;
+					this.ActiveControl = this.butLogin;
+				}
+				else
+				{
+					this.panelLogin.Visible = false; 
+					menuItem1.Enabled = true;
+					menuItem2.Enabled = true;
+					menuItem3.Enabled = true;
+					menuItem9.Enabled = true;
+				}
+			}
+			// The password box is emptied on every minimize, so a typed password does not stay
+			// in it.
+			this.txtPassWord.Text = "";
+		}
+
+		/*
+		 * The idle time has run out: lock the window as minimizing does.
+		 */
+		private void systemTimer_Tick(object sender, System.EventArgs e)
+		{
+			systemTimer.Enabled = false;
+			if( Utils.getIsTimingOut() )
+			{
+				this.lockWindow();
 			}
 		}
 
