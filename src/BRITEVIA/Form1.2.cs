@@ -826,7 +826,7 @@ namespace BRITEVIA
 					//add label text here
 					switch(num){
 						case 1:
-							lblSearchUI.Text = en.decryptA(pwd);    
+							lblUpdateId.Text = en.decryptA(pwd);    
 							num += 1;  
 							break;
 						case 2:

@@ -285,7 +285,7 @@ namespace EltaLin
 		private void butUseFld_Click(object sender, System.EventArgs e)
 		{
 			getLabelText(txtFieldName.Text);
-			this.Hide();
+			this.Close();
 		}
 
 		private void lstFields_SelectedIndexChanged_1(object sender, System.EventArgs e)
@@ -349,7 +349,7 @@ namespace EltaLin
 		private void lstFields_DoubleClick(object sender, System.EventArgs e)
 		{
 			getLabelText(txtFieldName.Text);
-			this.Hide();
+			this.Close();
 		}
 	}
 }

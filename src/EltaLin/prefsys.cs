@@ -189,7 +189,7 @@ namespace EltaLin
 				Utils.setTimeoutTime((int)numTime.Value);
 				Utils.setRegMinSet(chkMinimize.Checked);
 				Utils.setMinimized(chkMinimize.Checked);
-				this.Hide();
+				this.Close();
 			}
 		}
 	}

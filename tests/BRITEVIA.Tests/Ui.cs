@@ -50,6 +50,31 @@ namespace BRITEVIA.Tests
 			return f;
 		}
 
+		// an entry added on the Add tab, as a user adds it
+		public static void AddEntry(Form1 f, string cat, string app, string userId)
+		{
+			Tab(f, 1);
+			Pick(Get<ComboBox>(f, "cboAddCat"), cat);
+			Get<TextBox>(f, "txtAddNewAppNm").Text = app;
+			Get<TextBox>(f, "txtAddUserId").Text = userId;
+			Answering(Get<Button>(f, "butAddNew").PerformClick);
+		}
+
+		// an entry with seven named values, as an import makes one
+		public static void AddLongEntry(string cat, string app, string notes)
+		{
+			clsParseXML px = new clsParseXML();
+			Encrypt en = new Encrypt();
+			System.Collections.ArrayList values = new System.Collections.ArrayList();
+			for (int i = 1; i <= 7; i++)
+			{
+				values.Add(en.encryptA("Name" + i));
+				values.Add(en.encryptA("Value" + i));
+			}
+			px.AddNewApp(en.encryptA(app), en.encryptA(cat));
+			Answering(() => px.AddNewPwd(values, en.encryptA(cat), en.encryptA(notes), en.encryptA(app)));
+		}
+
 		public static T Get<T>(Control root, string name) where T : Control
 		{
 			return (T)root.Controls.Find(name, true).Single();
