@@ -750,7 +750,6 @@ namespace BRITEVIA
 		{
 			if( Utils.getMinimized() )
 			{
-				this.panelNewPwd.Visible = false;
 				notifyIcon.Visible = true;
 				this.lockWindow();
 
@@ -768,6 +767,7 @@ namespace BRITEVIA
 		 */
 		private void lockWindow()
 		{
+			this.panelNewPwd.Visible = false;
 			// This is passed by ref and is overwritten by LoadSysPwd with the stored, encrypted
 			// flag.
 			string encrypt = "TRUE";

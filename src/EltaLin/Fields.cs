@@ -332,7 +332,7 @@ namespace EltaLin
 
 		private void butFieldDelete_Click_1(object sender, System.EventArgs e)
 		{
-			if ((!txtFieldName.Text.Equals("")) && (lstFields.SelectedIndex > 0))
+			if ((!txtFieldName.Text.Equals("")) && (lstFields.SelectedIndex >= 0))
 			{
 				string field = txtFieldName.Text;
 				px.removeField(en.encryptA(field));

@@ -135,9 +135,23 @@ namespace BRITEVIA.Tests
 			return seen;
 		}
 
-		public static Action<Form> Press(string button)
+		// answers a file dialog with a file name and its Save or Open button
+		public static Action<Form> FileName(string path)
 		{
-			return dlg => Get<Button>(dlg, button).PerformClick();
+			return dlg =>
+			{
+				All(dlg).Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = path;
+				All(dlg).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+			};
+		}
+
+		static IEnumerable<Control> All(Control c)
+		{
+			foreach (Control k in c.Controls)
+			{
+				yield return k;
+				foreach (Control d in All(k)) yield return d;
+			}
 		}
 	}
 }
