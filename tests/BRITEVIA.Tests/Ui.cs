@@ -23,6 +23,7 @@ namespace BRITEVIA.Tests
 
 		public static void Reset()
 		{
+			Application.DoEvents(); // takes the quit that closing the last window posted
 			File.Delete(DataFile);
 			File.Delete(Path.Combine(Dir, "FPX1.dat"));
 			Registry.CurrentUser.DeleteSubKeyTree(Utils.REG_KEY, false);
