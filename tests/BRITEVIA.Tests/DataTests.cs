@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -39,9 +38,7 @@ namespace BRITEVIA.Tests
 			Assert.Contains("Category Removed", Ui.Answering(delete.PerformClick).Single());
 			Assert.DoesNotContain("Bank", cats.Items.Cast<string>());
 
-			Ui.Tab(f, 0);
-			Ui.Pick(Ui.Get<ComboBox>(f, "cboSearchCat"), "Undefined");
-			Ui.Pick(Ui.Get<ComboBox>(f, "cboSearchApp"), "MyBank");
+			Ui.LookUp(f, "Undefined", "MyBank");
 			Assert.Equal("joe", Ui.Get<TextBox>(f, "txtSearchUI").Text);
 			f.Close();
 		}
@@ -71,11 +68,11 @@ namespace BRITEVIA.Tests
 
 			Ui.Tab(f, 2);
 			Label pwd = Ui.Get<Label>(f, "lblUpdatePwd");
-			Ui.Answering(() => Ui.Click(pwd), dlg =>
+			Ui.Answering(() => Ui.Raise(pwd, "OnClick"), dlg =>
 			{
 				ListBox names = Ui.Get<ListBox>(dlg, "lstFields");
 				names.SelectedItem = "Machine Name";
-				typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(names, new object[] { EventArgs.Empty });
+				Ui.Raise(names, "OnDoubleClick");
 			});
 			Assert.Equal("Machine Name", pwd.Text);
 			Assert.True(f.Enabled);
@@ -110,9 +107,7 @@ namespace BRITEVIA.Tests
 			Assert.Contains("Travel", Ui.Get<ListBox>(f, "lstCatNames").Items.Cast<string>());
 			Assert.DoesNotContain("Airline", File.ReadAllText(Ui.DataFile));
 
-			Ui.Tab(f, 0);
-			Ui.Pick(Ui.Get<ComboBox>(f, "cboSearchCat"), "Travel");
-			Ui.Pick(Ui.Get<ComboBox>(f, "cboSearchApp"), "Airline");
+			Ui.LookUp(f, "Travel", "Airline");
 			Assert.Equal("Member No", Ui.Get<Label>(f, "lblSearchUI").Text);
 			Assert.Equal("A-1234", Ui.Get<TextBox>(f, "txtSearchUI").Text);
 			Ui.Answering(Ui.Get<Button>(f, "butSeeNotes").PerformClick, dlg => Assert.Equal("seat 12A", Ui.Get<TextBox>(dlg, "txtNotes").Text));

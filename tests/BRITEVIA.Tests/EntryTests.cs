@@ -30,7 +30,7 @@ namespace BRITEVIA.Tests
 			Ui.Get<TextBox>(f, "txtAddUserId").Text = "joe";
 			Ui.Get<TextBox>(f, "txtAddF1").Text = "1234";
 			Label f1 = Ui.Get<Label>(f, "lblAddF1");
-			Ui.Answering(() => Ui.Click(f1), dlg =>
+			Ui.Answering(() => Ui.Raise(f1, "OnClick"), dlg =>
 			{
 				ListBox names = Ui.Get<ListBox>(dlg, "lstFields");
 				names.SelectedIndex = names.Items.IndexOf("Bank Card Name");
@@ -47,9 +47,7 @@ namespace BRITEVIA.Tests
 			Assert.Equal(new[] { "MyBank" }, Apps("Bank"));
 			Assert.Equal("Field 1", f1.Text);
 			Assert.Equal("", Ui.Get<TextBox>(f, "txtAddNewAppNm").Text);
-			Ui.Tab(f, 0);
-			Ui.Pick(Ui.Get<ComboBox>(f, "cboSearchCat"), "Bank");
-			Ui.Pick(Ui.Get<ComboBox>(f, "cboSearchApp"), "MyBank");
+			Ui.LookUp(f, "Bank", "MyBank");
 			Assert.Equal("Bank Card Name", Ui.Get<Label>(f, "lblSearchPwd").Text);
 			Assert.Equal("1234", Ui.Get<TextBox>(f, "txtSearchPwd").Text);
 			f.Close();

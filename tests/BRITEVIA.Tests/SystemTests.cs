@@ -15,11 +15,6 @@ namespace BRITEVIA.Tests
 			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 		}
 
-		static void Raise(object o, string method)
-		{
-			o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { EventArgs.Empty });
-		}
-
 		static void AssertLocked(Form1 f, bool locked)
 		{
 			Assert.Equal(locked, Ui.Get<Panel>(f, "panelLogin").Visible);
@@ -90,7 +85,7 @@ namespace BRITEVIA.Tests
 			Assert.True(timer.Enabled);
 			Assert.Equal(7 * 60000, timer.Interval);
 
-			Raise(timer, "OnTick");
+			Ui.Raise(timer, "OnTick");
 			AssertLocked(f, true);
 			Assert.False(timer.Enabled);
 			Ui.Get<TextBox>(f, "txtPassWord").Text = "secret";
@@ -98,7 +93,7 @@ namespace BRITEVIA.Tests
 			AssertLocked(f, false);
 
 			Utils.setIsTimingOut(false);
-			Raise(timer, "OnTick");
+			Ui.Raise(timer, "OnTick");
 			AssertLocked(f, false);
 			f.Close();
 		}
@@ -110,13 +105,13 @@ namespace BRITEVIA.Tests
 			NotifyIcon tray = Field<NotifyIcon>(f, "notifyIcon");
 			Utils.setMinimized(true);
 			Ui.Get<TextBox>(f, "txtPassWord").Text = "typed";
-			Raise(f, "OnResize");
+			Ui.Raise(f, "OnResize");
 			Assert.True(tray.Visible);
 			AssertLocked(f, true);
 			Assert.Equal("", Ui.Get<TextBox>(f, "txtPassWord").Text);
 
 			f.Hide();
-			Raise(tray, "OnDoubleClick");
+			Ui.Raise(tray, "OnDoubleClick");
 			Assert.True(f.Visible);
 			Assert.False(tray.Visible);
 			AssertLocked(f, true);

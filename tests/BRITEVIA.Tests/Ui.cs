@@ -95,9 +95,10 @@ namespace BRITEVIA.Tests
 			}
 		}
 
-		public static void Click(Control c)
+		// raises an event as the control or component itself does, e.g. "OnClick"
+		public static void Raise(object o, string method)
 		{
-			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+			o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { EventArgs.Empty });
 		}
 
 		public static void Tab(Form f, int page)
@@ -109,6 +110,14 @@ namespace BRITEVIA.Tests
 		public static void Pick(ComboBox box, string item)
 		{
 			box.SelectedIndex = box.Items.IndexOf(item);
+		}
+
+		// an entry chosen on the Search tab
+		public static void LookUp(Form1 f, string cat, string app)
+		{
+			Tab(f, 0);
+			Pick(Get<ComboBox>(f, "cboSearchCat"), cat);
+			Pick(Get<ComboBox>(f, "cboSearchApp"), app);
 		}
 
 		/// <summary>
