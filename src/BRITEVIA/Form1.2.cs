@@ -44,7 +44,7 @@ namespace BRITEVIA
 				lblFieldName.Location = new System.Drawing.Point(40, lblUpdateF2.Location.Y + updateLastPosLbl);  
 			}
 			lblFieldName.Width = 304; 
-			lblFieldName.Height = 14; 
+			lblFieldName.Height = 16; 
 			if(buttonName.Equals("ADD")){
 				lblFieldName.Text = "Field " + Fieldcount;   
 			}else{

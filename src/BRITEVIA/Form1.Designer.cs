@@ -777,28 +777,28 @@ namespace BRITEVIA
 			// 
 			// label8
 			// 
-			this.label8.Location = new System.Drawing.Point(24, 48);
+			this.label8.Location = new System.Drawing.Point(24, 80);
 			this.label8.Size = new System.Drawing.Size(344, 14);
 			this.label8.Name = "label8";
 			this.label8.Text = "Category";
 			// 
 			// cboAddCat
 			// 
-			this.cboAddCat.Location = new System.Drawing.Point(24, 64);
+			this.cboAddCat.Location = new System.Drawing.Point(24, 96);
 			this.cboAddCat.Size = new System.Drawing.Size(344, 21);
 			this.cboAddCat.Name = "cboAddCat";
 			this.cboAddCat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			// 
 			// label9
 			// 
-			this.label9.Location = new System.Drawing.Point(24, 88);
+			this.label9.Location = new System.Drawing.Point(24, 120);
 			this.label9.Size = new System.Drawing.Size(344, 14);
 			this.label9.Name = "label9";
 			this.label9.Text = "Application Name";
 			// 
 			// txtAddNewAppNm
 			// 
-			this.txtAddNewAppNm.Location = new System.Drawing.Point(24, 104);
+			this.txtAddNewAppNm.Location = new System.Drawing.Point(24, 136);
 			this.txtAddNewAppNm.Size = new System.Drawing.Size(344, 20);
 			this.txtAddNewAppNm.Name = "txtAddNewAppNm";
 			this.txtAddNewAppNm.Text = "";
@@ -806,7 +806,7 @@ namespace BRITEVIA
 			// 
 			// pictureBox1
 			// 
-			this.pictureBox1.Location = new System.Drawing.Point(24, 130);
+			this.pictureBox1.Location = new System.Drawing.Point(24, 162);
 			this.pictureBox1.Size = new System.Drawing.Size(10, 11);
 			this.pictureBox1.Name = "pictureBox1";
 			this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
@@ -815,7 +815,7 @@ namespace BRITEVIA
 			// 
 			// lblAddUI
 			// 
-			this.lblAddUI.Location = new System.Drawing.Point(40, 128);
+			this.lblAddUI.Location = new System.Drawing.Point(40, 160);
 			this.lblAddUI.Size = new System.Drawing.Size(304, 14);
 			this.lblAddUI.Name = "lblAddUI";
 			this.lblAddUI.Text = "User Id";
@@ -823,7 +823,7 @@ namespace BRITEVIA
 			// 
 			// txtAddUserId
 			// 
-			this.txtAddUserId.Location = new System.Drawing.Point(24, 144);
+			this.txtAddUserId.Location = new System.Drawing.Point(24, 176);
 			this.txtAddUserId.Size = new System.Drawing.Size(344, 20);
 			this.txtAddUserId.Name = "txtAddUserId";
 			this.txtAddUserId.Text = "";
@@ -831,7 +831,7 @@ namespace BRITEVIA
 			// 
 			// pictureBox2
 			// 
-			this.pictureBox2.Location = new System.Drawing.Point(24, 170);
+			this.pictureBox2.Location = new System.Drawing.Point(24, 202);
 			this.pictureBox2.Size = new System.Drawing.Size(10, 11);
 			this.pictureBox2.Name = "pictureBox2";
 			this.pictureBox2.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox2.Image")));
@@ -840,7 +840,7 @@ namespace BRITEVIA
 			// 
 			// lblAddPwd
 			// 
-			this.lblAddPwd.Location = new System.Drawing.Point(40, 168);
+			this.lblAddPwd.Location = new System.Drawing.Point(40, 200);
 			this.lblAddPwd.Size = new System.Drawing.Size(304, 14);
 			this.lblAddPwd.Name = "lblAddPwd";
 			this.lblAddPwd.Text = "Password";
@@ -848,7 +848,7 @@ namespace BRITEVIA
 			// 
 			// txtAddPwd
 			// 
-			this.txtAddPwd.Location = new System.Drawing.Point(24, 184);
+			this.txtAddPwd.Location = new System.Drawing.Point(24, 216);
 			this.txtAddPwd.Size = new System.Drawing.Size(344, 20);
 			this.txtAddPwd.Name = "txtAddPwd";
 			this.txtAddPwd.Text = "";
@@ -856,7 +856,7 @@ namespace BRITEVIA
 			// 
 			// pictureBox3
 			// 
-			this.pictureBox3.Location = new System.Drawing.Point(24, 210);
+			this.pictureBox3.Location = new System.Drawing.Point(24, 242);
 			this.pictureBox3.Size = new System.Drawing.Size(10, 11);
 			this.pictureBox3.Name = "pictureBox3";
 			this.pictureBox3.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox3.Image")));
@@ -865,7 +865,7 @@ namespace BRITEVIA
 			// 
 			// lblAddF1
 			// 
-			this.lblAddF1.Location = new System.Drawing.Point(40, 208);
+			this.lblAddF1.Location = new System.Drawing.Point(40, 240);
 			this.lblAddF1.Size = new System.Drawing.Size(304, 14);
 			this.lblAddF1.Name = "lblAddF1";
 			this.lblAddF1.Text = "Field 1";
@@ -873,7 +873,7 @@ namespace BRITEVIA
 			// 
 			// txtAddF1
 			// 
-			this.txtAddF1.Location = new System.Drawing.Point(24, 224);
+			this.txtAddF1.Location = new System.Drawing.Point(24, 256);
 			this.txtAddF1.Size = new System.Drawing.Size(344, 20);
 			this.txtAddF1.Name = "txtAddF1";
 			this.txtAddF1.Text = "";
@@ -881,7 +881,7 @@ namespace BRITEVIA
 			// 
 			// pictureBox4
 			// 
-			this.pictureBox4.Location = new System.Drawing.Point(24, 250);
+			this.pictureBox4.Location = new System.Drawing.Point(24, 282);
 			this.pictureBox4.Size = new System.Drawing.Size(10, 11);
 			this.pictureBox4.Name = "pictureBox4";
 			this.pictureBox4.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox4.Image")));
@@ -890,7 +890,7 @@ namespace BRITEVIA
 			// 
 			// lblAddF2
 			// 
-			this.lblAddF2.Location = new System.Drawing.Point(40, 248);
+			this.lblAddF2.Location = new System.Drawing.Point(40, 280);
 			this.lblAddF2.Size = new System.Drawing.Size(304, 14);
 			this.lblAddF2.Name = "lblAddF2";
 			this.lblAddF2.Text = "Field 2";
@@ -898,7 +898,7 @@ namespace BRITEVIA
 			// 
 			// txtAddF2
 			// 
-			this.txtAddF2.Location = new System.Drawing.Point(24, 264);
+			this.txtAddF2.Location = new System.Drawing.Point(24, 296);
 			this.txtAddF2.Size = new System.Drawing.Size(344, 20);
 			this.txtAddF2.Name = "txtAddF2";
 			this.txtAddF2.Text = "";
@@ -906,7 +906,7 @@ namespace BRITEVIA
 			// 
 			// pictureBox5
 			// 
-			this.pictureBox5.Location = new System.Drawing.Point(24, 290);
+			this.pictureBox5.Location = new System.Drawing.Point(24, 322);
 			this.pictureBox5.Size = new System.Drawing.Size(10, 11);
 			this.pictureBox5.Name = "pictureBox5";
 			this.pictureBox5.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox5.Image")));
@@ -915,7 +915,7 @@ namespace BRITEVIA
 			// 
 			// lblAddF3
 			// 
-			this.lblAddF3.Location = new System.Drawing.Point(40, 288);
+			this.lblAddF3.Location = new System.Drawing.Point(40, 320);
 			this.lblAddF3.Size = new System.Drawing.Size(304, 14);
 			this.lblAddF3.Name = "lblAddF3";
 			this.lblAddF3.Text = "Field 3";
@@ -923,7 +923,7 @@ namespace BRITEVIA
 			// 
 			// txtAddF3
 			// 
-			this.txtAddF3.Location = new System.Drawing.Point(24, 304);
+			this.txtAddF3.Location = new System.Drawing.Point(24, 336);
 			this.txtAddF3.Size = new System.Drawing.Size(344, 20);
 			this.txtAddF3.Name = "txtAddF3";
 			this.txtAddF3.Text = "";
@@ -931,7 +931,7 @@ namespace BRITEVIA
 			// 
 			// butAddMoreFields
 			// 
-			this.butAddMoreFields.Location = new System.Drawing.Point(24, 344);
+			this.butAddMoreFields.Location = new System.Drawing.Point(24, 376);
 			this.butAddMoreFields.Size = new System.Drawing.Size(112, 24);
 			this.butAddMoreFields.Name = "butAddMoreFields";
 			this.butAddMoreFields.Text = "Add More Fields";
@@ -941,7 +941,7 @@ namespace BRITEVIA
 			// 
 			// butCreateNote
 			// 
-			this.butCreateNote.Location = new System.Drawing.Point(144, 344);
+			this.butCreateNote.Location = new System.Drawing.Point(144, 44);
 			this.butCreateNote.Size = new System.Drawing.Size(104, 24);
 			this.butCreateNote.Name = "butCreateNote";
 			this.butCreateNote.Text = "Notes";
@@ -951,7 +951,7 @@ namespace BRITEVIA
 			// 
 			// butAddNew
 			// 
-			this.butAddNew.Location = new System.Drawing.Point(256, 344);
+			this.butAddNew.Location = new System.Drawing.Point(256, 44);
 			this.butAddNew.Size = new System.Drawing.Size(112, 24);
 			this.butAddNew.Name = "butAddNew";
 			this.butAddNew.Text = "Add Entry";
@@ -974,14 +974,14 @@ namespace BRITEVIA
 			// 
 			// label10
 			// 
-			this.label10.Location = new System.Drawing.Point(24, 48);
+			this.label10.Location = new System.Drawing.Point(24, 80);
 			this.label10.Size = new System.Drawing.Size(344, 14);
 			this.label10.Name = "label10";
 			this.label10.Text = "Category";
 			// 
 			// cboUpdateCat
 			// 
-			this.cboUpdateCat.Location = new System.Drawing.Point(24, 64);
+			this.cboUpdateCat.Location = new System.Drawing.Point(24, 96);
 			this.cboUpdateCat.Size = new System.Drawing.Size(344, 21);
 			this.cboUpdateCat.Name = "cboUpdateCat";
 			this.cboUpdateCat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -989,14 +989,14 @@ namespace BRITEVIA
 			// 
 			// label11
 			// 
-			this.label11.Location = new System.Drawing.Point(24, 88);
+			this.label11.Location = new System.Drawing.Point(24, 120);
 			this.label11.Size = new System.Drawing.Size(344, 14);
 			this.label11.Name = "label11";
 			this.label11.Text = "Application";
 			// 
 			// cboUpdateApp
 			// 
-			this.cboUpdateApp.Location = new System.Drawing.Point(24, 104);
+			this.cboUpdateApp.Location = new System.Drawing.Point(24, 136);
 			this.cboUpdateApp.Size = new System.Drawing.Size(344, 21);
 			this.cboUpdateApp.Name = "cboUpdateApp";
 			this.cboUpdateApp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1005,7 +1005,7 @@ namespace BRITEVIA
 			// 
 			// txtOrgAppName
 			// 
-			this.txtOrgAppName.Location = new System.Drawing.Point(24, 104);
+			this.txtOrgAppName.Location = new System.Drawing.Point(24, 136);
 			this.txtOrgAppName.Size = new System.Drawing.Size(344, 20);
 			this.txtOrgAppName.Name = "txtOrgAppName";
 			this.txtOrgAppName.Text = "";
@@ -1013,14 +1013,14 @@ namespace BRITEVIA
 			// 
 			// label12
 			// 
-			this.label12.Location = new System.Drawing.Point(24, 128);
+			this.label12.Location = new System.Drawing.Point(24, 160);
 			this.label12.Size = new System.Drawing.Size(344, 14);
 			this.label12.Name = "label12";
 			this.label12.Text = "Application Name";
 			// 
 			// txtUpdateNewApp
 			// 
-			this.txtUpdateNewApp.Location = new System.Drawing.Point(24, 144);
+			this.txtUpdateNewApp.Location = new System.Drawing.Point(24, 176);
 			this.txtUpdateNewApp.Size = new System.Drawing.Size(344, 20);
 			this.txtUpdateNewApp.Name = "txtUpdateNewApp";
 			this.txtUpdateNewApp.Text = "";
@@ -1028,7 +1028,7 @@ namespace BRITEVIA
 			// 
 			// pictureBox10
 			// 
-			this.pictureBox10.Location = new System.Drawing.Point(24, 170);
+			this.pictureBox10.Location = new System.Drawing.Point(24, 202);
 			this.pictureBox10.Size = new System.Drawing.Size(10, 11);
 			this.pictureBox10.Name = "pictureBox10";
 			this.pictureBox10.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox10.Image")));
@@ -1037,7 +1037,7 @@ namespace BRITEVIA
 			// 
 			// lblUpdateId
 			// 
-			this.lblUpdateId.Location = new System.Drawing.Point(40, 168);
+			this.lblUpdateId.Location = new System.Drawing.Point(40, 200);
 			this.lblUpdateId.Size = new System.Drawing.Size(304, 14);
 			this.lblUpdateId.Name = "lblUpdateId";
 			this.lblUpdateId.Text = "User Id";
@@ -1045,7 +1045,7 @@ namespace BRITEVIA
 			// 
 			// txtUpdateUI
 			// 
-			this.txtUpdateUI.Location = new System.Drawing.Point(24, 184);
+			this.txtUpdateUI.Location = new System.Drawing.Point(24, 216);
 			this.txtUpdateUI.Size = new System.Drawing.Size(344, 20);
 			this.txtUpdateUI.Name = "txtUpdateUI";
 			this.txtUpdateUI.Text = "";
@@ -1053,7 +1053,7 @@ namespace BRITEVIA
 			// 
 			// lblUpdatePwd
 			// 
-			this.lblUpdatePwd.Location = new System.Drawing.Point(40, 208);
+			this.lblUpdatePwd.Location = new System.Drawing.Point(40, 240);
 			this.lblUpdatePwd.Size = new System.Drawing.Size(304, 14);
 			this.lblUpdatePwd.Name = "lblUpdatePwd";
 			this.lblUpdatePwd.Text = "Password";
@@ -1061,7 +1061,7 @@ namespace BRITEVIA
 			// 
 			// txtUpdatePwd
 			// 
-			this.txtUpdatePwd.Location = new System.Drawing.Point(24, 224);
+			this.txtUpdatePwd.Location = new System.Drawing.Point(24, 256);
 			this.txtUpdatePwd.Size = new System.Drawing.Size(344, 20);
 			this.txtUpdatePwd.Name = "txtUpdatePwd";
 			this.txtUpdatePwd.Text = "";
@@ -1069,7 +1069,7 @@ namespace BRITEVIA
 			// 
 			// lblUpdateF1
 			// 
-			this.lblUpdateF1.Location = new System.Drawing.Point(40, 248);
+			this.lblUpdateF1.Location = new System.Drawing.Point(40, 280);
 			this.lblUpdateF1.Size = new System.Drawing.Size(304, 14);
 			this.lblUpdateF1.Name = "lblUpdateF1";
 			this.lblUpdateF1.Text = "Field 1";
@@ -1077,7 +1077,7 @@ namespace BRITEVIA
 			// 
 			// txtUpdateF1
 			// 
-			this.txtUpdateF1.Location = new System.Drawing.Point(24, 264);
+			this.txtUpdateF1.Location = new System.Drawing.Point(24, 296);
 			this.txtUpdateF1.Size = new System.Drawing.Size(344, 20);
 			this.txtUpdateF1.Name = "txtUpdateF1";
 			this.txtUpdateF1.Text = "";
@@ -1085,7 +1085,7 @@ namespace BRITEVIA
 			// 
 			// lblUpdateF2
 			// 
-			this.lblUpdateF2.Location = new System.Drawing.Point(40, 288);
+			this.lblUpdateF2.Location = new System.Drawing.Point(40, 320);
 			this.lblUpdateF2.Size = new System.Drawing.Size(304, 14);
 			this.lblUpdateF2.Name = "lblUpdateF2";
 			this.lblUpdateF2.Text = "Field 2";
@@ -1093,7 +1093,7 @@ namespace BRITEVIA
 			// 
 			// txtUpdateF2
 			// 
-			this.txtUpdateF2.Location = new System.Drawing.Point(24, 304);
+			this.txtUpdateF2.Location = new System.Drawing.Point(24, 336);
 			this.txtUpdateF2.Size = new System.Drawing.Size(344, 20);
 			this.txtUpdateF2.Name = "txtUpdateF2";
 			this.txtUpdateF2.Text = "";
@@ -1101,7 +1101,7 @@ namespace BRITEVIA
 			// 
 			// butAddMoreFields_U
 			// 
-			this.butAddMoreFields_U.Location = new System.Drawing.Point(24, 344);
+			this.butAddMoreFields_U.Location = new System.Drawing.Point(24, 376);
 			this.butAddMoreFields_U.Size = new System.Drawing.Size(112, 24);
 			this.butAddMoreFields_U.Name = "butAddMoreFields_U";
 			this.butAddMoreFields_U.Text = "Add More Fields";
@@ -1111,7 +1111,7 @@ namespace BRITEVIA
 			// 
 			// button3
 			// 
-			this.button3.Location = new System.Drawing.Point(144, 344);
+			this.button3.Location = new System.Drawing.Point(144, 44);
 			this.button3.Size = new System.Drawing.Size(104, 24);
 			this.button3.Name = "button3";
 			this.button3.Text = "Notes";
@@ -1121,7 +1121,7 @@ namespace BRITEVIA
 			// 
 			// butUpdate
 			// 
-			this.butUpdate.Location = new System.Drawing.Point(256, 344);
+			this.butUpdate.Location = new System.Drawing.Point(256, 44);
 			this.butUpdate.Size = new System.Drawing.Size(112, 24);
 			this.butUpdate.Name = "butUpdate";
 			this.butUpdate.Text = "Update Entry";

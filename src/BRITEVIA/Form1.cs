@@ -756,7 +756,7 @@ namespace BRITEVIA
                 lbl.ForeColor = Color.Black;
                 lbl.Text = dbstrings;
                 lbl.Width = 352;
-                lbl.Height = 14;
+                lbl.Height = 16;
                 al_label.Add(lbl);
                 this.tabPage8.Controls.Add(lbl);
                 yy += 40;

@@ -202,7 +202,7 @@ namespace BRITEVIA
 			pbox_mark.Location = new System.Drawing.Point( 24, lblUpdateF2.Location.Y + yyu  + 2);
 			lbs.Text = dbstrings;
 			lbs.Width = 304; 
-			lbs.Height = 14;
+			lbs.Height = 16;
 
 			// The marker and the label are kept in lists so that Utils.disposeControls can remove
 			// them when the entry is saved.
