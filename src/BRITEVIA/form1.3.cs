@@ -798,7 +798,7 @@ namespace BRITEVIA
 					menuItem9.Enabled = true;
 				}
 			}
-			// The password box is emptied on every minimize, so a typed password does not stay
+			// The password box is emptied on every lock, so a typed password does not stay
 			// in it.
 			this.txtPassWord.Text = "";
 		}
