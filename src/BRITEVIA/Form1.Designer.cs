@@ -227,6 +227,9 @@ namespace BRITEVIA
 		public Form1()
 		{
 			InitializeComponent();
+			// The tray icon is let go while the message loop still runs; under Mono, left to its
+			// finalizer, it can keep the process from ending.
+			Application.ApplicationExit += delegate { notifyIcon.Dispose(); };
 		}
 
 		/// <summary>
