@@ -59,7 +59,7 @@ namespace BRITEVIA {
 				Byte[] info;
 				using (FileStream fs = File.Create(strAppDir + "\\" + FILE_NAME))
 				{
-					info = (new UTF8Encoding(true)).GetBytes(dbloc);
+					info = (new UTF8Encoding(true)).GetBytes(en.encryptA(dbloc));
 					fs.Write(info, 0, info.Length);
 				}
 			}

@@ -143,9 +143,9 @@ namespace BRITEVIA
 
             //-----------------------------------------------------------------
             #region Beginning of Code for XP Screen.
-            //  The Windows version must be Version.Major > 4 and Version.Minor > 0
+            //  The Windows version must be 5.1 or later
             //  and a .manifest file must exist beside the executable.
-            if(Environment.OSVersion.Version.Major >4 & Environment.OSVersion.Version.Minor >0 & File.Exists(Application.ExecutablePath + ".manifest")){
+            if(Environment.OSVersion.Version >= new Version(5, 1) & File.Exists(Application.ExecutablePath + ".manifest")){
 
                 for (int d = 0; d < this.Controls.Count; d++)
                 {

@@ -95,8 +95,8 @@ namespace BRITEVIA
                 string isMinutes = ((string)regkey.GetValue(Utils.SUB_KEY_MIN_STATE));
                 // SetValue stores a bool as the string "True" or "False", so the value is read
                 // back as a string and compared exactly. A missing value leaves isMinutes null,
-                // Equals then throws, and the catch reports not minimised.
-                bool isMin = isMinutes.Equals("True") ? true : false;
+                // which reads as not minimised.
+                bool isMin = "True".Equals(isMinutes) ? true : false;
                 regkey.Close();
                 return isMin;
             }

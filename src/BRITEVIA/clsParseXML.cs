@@ -142,7 +142,7 @@ namespace BRITEVIA
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
 				String name = nl[0].ChildNodes[i].InnerText;
-				String sAppnode = ((XmlNode)nl[0].ChildNodes[i].Attributes.Item(0)).InnerText;
+				String sAppnode = ((XmlNode)nl[0].ChildNodes[i].Attributes.Item(1)).InnerText;
 				
 				if(name != null && sAppnode.Equals(appName))
 				{
@@ -279,6 +279,7 @@ namespace BRITEVIA
 				if(valazon.InnerText.Equals(condition))
 				{
 					nl[0].RemoveChild(valazon);
+					i--;
 				}
 			}
 			xmldoc.Save(m_strDir+m_strFileName);
@@ -397,6 +398,7 @@ namespace BRITEVIA
 				if(valazon.InnerText.Equals(condition))
 				{
 					nl[0].RemoveChild(valazon);
+					i--;
 				}
 			}
 			xmldoc.Save(m_strDir+m_strFileName);			
@@ -422,6 +424,7 @@ namespace BRITEVIA
 				if(sCatnodeName.Equals(catName) && txt.Equals(appName))
 				{
 					nl[0].RemoveChild(valazon);
+					i--;
 				}
 			}
 			xmldoc.Save(m_strDir+m_strFileName);						
@@ -475,7 +478,7 @@ namespace BRITEVIA
 				// This is the index of the current last child, so each new node goes to the end
 				// and the entries keep the order of addedValues.
 				int iCalc = nl[0].ChildNodes.Count - 1;
-				node = xmldoc.CreateNode(XmlNodeType.Element, FieldNms.FIELDNAMES_SUB, "");
+				node = xmldoc.CreateNode(XmlNodeType.Element, FieldNms.PASSWORDS_SUB, "");
 				
 				XmlAttribute newAttr = xmldoc.CreateAttribute(FieldNms.PASSWORDS_ATTR0);
 				newAttr.Value = newAppName;
@@ -992,10 +995,10 @@ namespace BRITEVIA
 							{
 								alist.Add(pwds);
 							}
+							// setPwd runs once per child, so each password keeps its own category,
+							// application and notes.
+							setPwd(ref alist, catNm, appNm, notes);
 						}
-						// setPwd runs once per Passwords section, using the category, application
-						// and notes of the section's last child for every collected password.
-						setPwd(ref alist, catNm, appNm, notes);
 						k++;
 					}
 					catch
@@ -1073,7 +1076,7 @@ namespace BRITEVIA
 					newxelem.Attributes.Append(newAttr11);
 				}
 				xmldoc.Save(m_strDir+m_strFileName);						
-				// The list is cleared only after a successful save, so the next section starts
+				// The list is cleared only after a successful save, so the next call starts
 				// empty. After a failure, old entries carry over into the next call.
 				addedValues.Clear();
 			}

@@ -346,7 +346,7 @@ namespace BRITEVIA
 						// This resets the add and update row counters and offsets to their
 						// starting values (40 and 4), so the next form starts its rows back at the
 						// top.
-						this.clearNewFields( currLoc2, ref lbs_al_update, ref tbox_al_update, ref this.butAddMoreFields_U, ref this.panel1 );
+						this.clearNewFields( currLoc1, ref lbs_al_update, ref tbox_al_update, ref this.butAddMoreFields_U, ref this.panel1 );
 
 						Utils.disposeControls( currLoc1, currLoc2, ref al_std_txt_elms, ref al_label, ref al_texbox, ref al_texbox_u, ref al_label_u,
 							ref tbox_al_add, ref tbox_al_update, ref lbs_al_add, ref lbs_al_update, ref al_note_pictures, ref buttonNames );

@@ -258,7 +258,7 @@ namespace EltaLin
 				string field = lstFields.Text;
 				px.removeField(en.encryptA(field));
 				lstFields.Items.RemoveAt(lstFields.SelectedIndex);
-				MessageBox.Show("Field deleted.", "Delete", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("Field deleted.", "Delete", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 			else
 			{
@@ -334,10 +334,10 @@ namespace EltaLin
 		{
 			if ((!txtFieldName.Text.Equals("")) && (lstFields.SelectedIndex >= 0))
 			{
-				string field = txtFieldName.Text;
+				string field = lstFields.Text;
 				px.removeField(en.encryptA(field));
 				lstFields.Items.RemoveAt(lstFields.SelectedIndex);
-				MessageBox.Show("Field deleted.", "Delete", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("Field deleted.", "Delete", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 			else 
 			{

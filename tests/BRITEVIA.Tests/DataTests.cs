@@ -58,6 +58,7 @@ namespace BRITEVIA.Tests
 				delete.Enabled = true;
 				Assert.Contains("make sure you select a field", Ui.Answering(delete.PerformClick).Single());
 				names.SelectedIndex = 0;
+				Ui.Get<TextBox>(dlg, "txtFieldName").Text = "Password";
 				Assert.Contains("Field deleted.", Ui.Answering(delete.PerformClick).Single());
 				Assert.Equal(4, names.Items.Count);
 			});
@@ -65,6 +66,7 @@ namespace BRITEVIA.Tests
 			ListBox[] boxes = { stored };
 			new clsParseXML().LoadFields(ref boxes);
 			Assert.DoesNotContain("Bank Card Name", stored.Items.Cast<string>());
+			Assert.Contains("Password", stored.Items.Cast<string>());
 
 			Ui.Tab(f, 2);
 			Label pwd = Ui.Get<Label>(f, "lblUpdatePwd");
@@ -100,9 +102,10 @@ namespace BRITEVIA.Tests
 			Form1 f = Ui.LoggedIn();
 			string old = Path.Combine(Path.GetTempPath(), "britevia-old.xml");
 			File.WriteAllText(old, "<PJData><Category><C>Travel</C></Category>"
-				+ "<Application><A cat=\"Travel\">Airline</A></Application>"
+				+ "<Application><A cat=\"Travel\">Airline</A><A cat=\"Travel\">Hotel</A></Application>"
 				+ "<Passwords><P cat=\"Travel\" app=\"Airline\" notes=\"seat 12A\">Member No</P>"
-				+ "<P cat=\"Travel\" app=\"Airline\" notes=\"seat 12A\">A-1234</P></Passwords></PJData>");
+				+ "<P cat=\"Travel\" app=\"Airline\" notes=\"seat 12A\">A-1234</P>"
+				+ "<P cat=\"Travel\" app=\"Hotel\" notes=\"\">Room</P></Passwords></PJData>");
 			Assert.Contains("Completed merging", Ui.Answering(Ui.Menu(f, "menuItem8").PerformClick, Ui.FileName(old)).Last());
 			Assert.Contains("Travel", Ui.Get<ListBox>(f, "lstCatNames").Items.Cast<string>());
 			Assert.DoesNotContain("Airline", File.ReadAllText(Ui.DataFile));
@@ -111,6 +114,8 @@ namespace BRITEVIA.Tests
 			Assert.Equal("Member No", Ui.Get<Label>(f, "lblSearchUI").Text);
 			Assert.Equal("A-1234", Ui.Get<TextBox>(f, "txtSearchUI").Text);
 			Ui.Answering(Ui.Get<Button>(f, "butSeeNotes").PerformClick, dlg => Assert.Equal("seat 12A", Ui.Get<TextBox>(dlg, "txtNotes").Text));
+			Ui.LookUp(f, "Travel", "Hotel");
+			Assert.Equal("Room", Ui.Get<Label>(f, "lblSearchUI").Text);
 
 			string bad = Path.Combine(Path.GetTempPath(), "britevia-bad.xml");
 			File.WriteAllText(bad, "<PJData><Category>");

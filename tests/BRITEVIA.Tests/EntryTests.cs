@@ -45,6 +45,9 @@ namespace BRITEVIA.Tests
 			Assert.Contains("Entry complete.", Ui.Answering(add.PerformClick).Single());
 
 			Assert.Equal(new[] { "MyBank" }, Apps("Bank"));
+			ListBox values = new ListBox();
+			new clsParseXML().LoadPwd(values, new Encrypt().encryptA("MyBank"));
+			Assert.Equal(new[] { "User Id", "joe", "Bank Card Name", "1234" }, values.Items.Cast<string>().Select(new Encrypt().decryptA));
 			Assert.Equal("Field 1", f1.Text);
 			Assert.Equal("", Ui.Get<TextBox>(f, "txtAddNewAppNm").Text);
 			Ui.LookUp(f, "Bank", "MyBank");

@@ -16,6 +16,9 @@ namespace BRITEVIA.Tests
 			Assert.True(Ui.Get<Panel>(f, "panelLogin").Visible);
 			Assert.True(Ui.Get<Panel>(f, "panelNewPwd").Visible);
 			Assert.False(Ui.Menu(f, "menuItem1").Enabled);
+			FileOpen fo = new FileOpen();
+			fo.writeFile(Ui.Dir);
+			Assert.Equal(Ui.Dir, fo.readFile());
 			f.Close();
 		}
 
