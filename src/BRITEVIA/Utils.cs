@@ -23,11 +23,11 @@ namespace BRITEVIA
         /// <summary>
         /// Device-side default that getPDAPath returns when the registry holds no path.
         /// </summary>
-        public static string DEST_FILE = @"Program Files\Password Juggler NX\P887D.dat";
+        public static string DEST_FILE = @"Program Files\Password Juggler NX\" + FieldNms.FILE_NAME;
         /// <summary>
         /// The data file in the folder holding the running assembly's first module.
         /// </summary>
-        public static string SOURCE_FILE = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + @"\P887D.dat";
+        public static string SOURCE_FILE = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + @"\" + FieldNms.FILE_NAME;
 
         public static string REG_KEY = @"software\zalsaRa technologies\Password Juggler NX Desktop";
         public static string SUB_KEY_PDA_PATH = "PDAPath";
@@ -92,11 +92,11 @@ namespace BRITEVIA
             try
             {
                 RegistryKey regkey = Registry.CurrentUser.CreateSubKey(Utils.REG_KEY);
-                string isMinutes = ((string)regkey.GetValue(Utils.SUB_KEY_MIN_STATE));
+                string minState = ((string)regkey.GetValue(Utils.SUB_KEY_MIN_STATE));
                 // SetValue stores a bool as the string "True" or "False", so the value is read
-                // back as a string and compared exactly. A missing value leaves isMinutes null,
+                // back as a string and compared exactly. A missing value leaves minState null,
                 // which reads as not minimised.
-                bool isMin = "True".Equals(isMinutes) ? true : false;
+                bool isMin = "True".Equals(minState);
                 regkey.Close();
                 return isMin;
             }
@@ -199,15 +199,15 @@ namespace BRITEVIA
             Utils.TIMEOUTTIME = time * 60000;
         }
 
-        public static void resetTimer(ref Timer systimeer)
+        public static void resetTimer(ref Timer systemTimer)
         {
             // Turning the timer off and on again restarts its interval from zero, so activity
             // postpones the lock. When timing out is switched off, the timer is left as it is.
             if (Utils.getIsTimingOut())
             {
-                systimeer.Interval = Utils.getTimeoutTime();
-                systimeer.Enabled = false;
-                systimeer.Enabled = true;
+                systemTimer.Interval = Utils.getTimeoutTime();
+                systemTimer.Enabled = false;
+                systemTimer.Enabled = true;
             }
         }
 
