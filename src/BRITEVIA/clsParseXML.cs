@@ -69,7 +69,7 @@ namespace BRITEVIA
 			XmlDocument xmldoc = getConnected();
 
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.CATEGORY);
-			Utils move = new Utils();
+			Utils utils = new Utils();
 			ArrayList alist = new ArrayList();
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
@@ -81,7 +81,7 @@ namespace BRITEVIA
 				}
 			}
 
-			move.sortMe(ref alist);
+			utils.sortMe(ref alist);
 			
 			for(int z = 0; z < alist.Count; z++)
 			{
@@ -103,13 +103,13 @@ namespace BRITEVIA
 
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.APPLICATION);
 			XmlNode node;
-			Utils move = new Utils();
+			Utils utils = new Utils();
 			ArrayList alist = new ArrayList();
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
 				node = nl[0].ChildNodes[i];
 				
-				String sCatnodeName = ((XmlNode)node.Attributes.Item(0)).InnerText;
+				String sCatnodeName = node.Attributes.Item(0).InnerText;
 				String name = node.InnerText;
 				
 				if(name != null && !name.Equals("") && sCatnodeName.Equals(catName))
@@ -117,7 +117,7 @@ namespace BRITEVIA
 					alist.Add(en.decryptA(name));
 				}
 			}
-			move.sortMe(ref alist);
+			utils.sortMe(ref alist);
 
 			for(int z = 0; z < alist.Count; z++)
 			{
@@ -142,7 +142,7 @@ namespace BRITEVIA
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
 				String name = nl[0].ChildNodes[i].InnerText;
-				String sAppnode = ((XmlNode)nl[0].ChildNodes[i].Attributes.Item(1)).InnerText;
+				String sAppnode = nl[0].ChildNodes[i].Attributes.Item(1).InnerText;
 				
 				if(name != null && sAppnode.Equals(appName))
 				{
@@ -191,7 +191,7 @@ namespace BRITEVIA
 			{
 				node = nl[0].ChildNodes[i];
 				String test = node.InnerText;
-				String sNode = ((XmlNode)node.Attributes.Item(0)).InnerText;
+				String sNode = node.Attributes.Item(0).InnerText;
 				// With several children, the toggle and password returned come from the last child
 				// that qualifies.
 				toggle = sNode;
@@ -219,7 +219,7 @@ namespace BRITEVIA
 			{
 				node = nl[0].ChildNodes[i];
 				// Only the last preference child counts. Attribute 0 holds the toggle state.
-				outTxt = ((XmlNode)node.Attributes.Item(0)).InnerText;				
+				outTxt = node.Attributes.Item(0).InnerText;				
 			}
 			return (en.decryptA(outTxt));
 		}// end LoadSysTimerToggle
@@ -239,7 +239,7 @@ namespace BRITEVIA
 			{
 				node = nl[0].ChildNodes[i];
 				// Attribute 1 holds the timer value, which defaults to "5" in InsertPref.
-				outTxt = ((XmlNode)node.Attributes.Item(1)).InnerText;				
+				outTxt = node.Attributes.Item(1).InnerText;				
 			}
 			return (en.decryptA(outTxt));
 		}// end LoadSysTimer
@@ -256,7 +256,7 @@ namespace BRITEVIA
 				node = nl[0].ChildNodes[i];
 				// Attribute 2 holds the value written from Demo.createDemo when the preference
 				// node was created.
-				outTxt = ((XmlNode)node.Attributes.Item(2)).InnerText;				
+				outTxt = node.Attributes.Item(2).InnerText;				
 			}
 			return (en.decryptA(outTxt));
 		}// end LoadSysDemo
@@ -270,15 +270,15 @@ namespace BRITEVIA
 		public void removeCat(String condition)
 		{
 			XmlDocument xmldoc = getConnected();
-			XmlNode valazon;
+			XmlNode child;
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.CATEGORY);
 
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
-				valazon = nl[0].ChildNodes[i];
-				if(valazon.InnerText.Equals(condition))
+				child = nl[0].ChildNodes[i];
+				if(child.InnerText.Equals(condition))
 				{
-					nl[0].RemoveChild(valazon);
+					nl[0].RemoveChild(child);
 					i--;
 				}
 			}
@@ -297,18 +297,18 @@ namespace BRITEVIA
 		public void updateAppAfterCat(String catName, String newText)
 		{
 			XmlDocument xmldoc = getConnected();
-			XmlNode valazon;
+			XmlNode child;
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.APPLICATION);
 
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
-				valazon = nl[0].ChildNodes[i];
+				child = nl[0].ChildNodes[i];
 				// Attribute 0 of an application node holds its category, as Prepend in AddNewApp
 				// and setApp ensures.
-				String sCatnodeName = ((XmlNode)valazon.Attributes.Item(0)).InnerText;
+				String sCatnodeName = child.Attributes.Item(0).InnerText;
 				if(sCatnodeName != null && sCatnodeName.Equals(catName))
 				{
-					((XmlNode)valazon.Attributes.Item(0)).InnerText = newText;
+					child.Attributes.Item(0).InnerText = newText;
 				}
 			}
 			xmldoc.Save(m_strDir+m_strFileName);
@@ -325,18 +325,18 @@ namespace BRITEVIA
 		public void updatePasswordAfterCat(String catName, String newText)
 		{
 			XmlDocument xmldoc = getConnected();
-			XmlNode valazon;
+			XmlNode child;
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.PASSWORDS);
 
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
-				valazon = nl[0].ChildNodes[i];
+				child = nl[0].ChildNodes[i];
 				// Matching is by whichever attribute sits at index 0. Password nodes built here
 				// put the category first by appending ATTR2 before the others.
-				String sCatnodeName = ((XmlNode)valazon.Attributes.Item(0)).InnerText;
+				String sCatnodeName = child.Attributes.Item(0).InnerText;
 				if(sCatnodeName != null && sCatnodeName.Equals(catName))
 				{
-					((XmlNode)valazon.Attributes.Item(0)).InnerText = newText;
+					child.Attributes.Item(0).InnerText = newText;
 				}
 			}
 			xmldoc.Save(m_strDir+m_strFileName);
@@ -350,7 +350,7 @@ namespace BRITEVIA
 		public void removePassword(String appName, String catName)
 		{
 			XmlDocument xmldoc = getConnected();
-			XmlNode valazon;
+			XmlNode child;
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.PASSWORDS);
 			// The count is taken once before the loop. Removals do not shrink it, and a null child
 			// leaves the previous cat and app values in place.
@@ -360,19 +360,18 @@ namespace BRITEVIA
 
 			for(int i = 0; i < iNLlength; i++)
 			{
-				valazon = nl[0].ChildNodes[i];
+				child = nl[0].ChildNodes[i];
 
-				if(valazon != null)
+				if(child != null)
 				{
-					String sValue = valazon.InnerText;
-					catnodeValue = ((XmlNode)valazon.Attributes.Item(0)).InnerText;
-					appnodeValue = ((XmlNode)valazon.Attributes.Item(1)).InnerText;
+					catnodeValue = child.Attributes.Item(0).InnerText;
+					appnodeValue = child.Attributes.Item(1).InnerText;
 				}
 				if(catnodeValue.Equals(catName) && appnodeValue.Equals(appName))
 				{
-					if(valazon != null)
+					if(child != null)
 					{
-						nl[0].RemoveChild(valazon);
+						nl[0].RemoveChild(child);
 						// RemoveChild shifts the next sibling into index i, so stepping back makes
 						// the next pass read that node instead of skipping it.
 						i--;
@@ -389,15 +388,15 @@ namespace BRITEVIA
 		public void removeField(String condition)
 		{
 			XmlDocument xmldoc = getConnected();
-			XmlNode valazon;
+			XmlNode child;
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.FIELDNAMES);
 
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
-				valazon = nl[0].ChildNodes[i];
-				if(valazon.InnerText.Equals(condition))
+				child = nl[0].ChildNodes[i];
+				if(child.InnerText.Equals(condition))
 				{
-					nl[0].RemoveChild(valazon);
+					nl[0].RemoveChild(child);
 					i--;
 				}
 			}
@@ -412,18 +411,18 @@ namespace BRITEVIA
 		public void removeApp(String appName, String catName)
 		{
 			XmlDocument xmldoc = getConnected();
-			XmlNode valazon;
+			XmlNode child;
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.APPLICATION);
 
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
-				valazon = nl[0].ChildNodes[i];
-				String txt = valazon.InnerText;
-				String sCatnodeName = ((XmlNode)valazon.Attributes.Item(0)).InnerText;
+				child = nl[0].ChildNodes[i];
+				String txt = child.InnerText;
+				String sCatnodeName = child.Attributes.Item(0).InnerText;
 				
 				if(sCatnodeName.Equals(catName) && txt.Equals(appName))
 				{
-					nl[0].RemoveChild(valazon);
+					nl[0].RemoveChild(child);
 					i--;
 				}
 			}
@@ -443,7 +442,7 @@ namespace BRITEVIA
 		public void updatePwd(ref ArrayList addedValues, String catName, String notes, String orgAppName, String newAppName)
 		{
 			XmlDocument xmldoc = getConnected();
-			XmlNode valazon, node;
+			XmlNode child, node;
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.PASSWORDS);
 			int iNLlength = nl[0].ChildNodes.Count;
 			String catnodeValue = "";
@@ -451,19 +450,18 @@ namespace BRITEVIA
 
 			for(int i = 0; i < iNLlength; i++)
 			{
-				valazon = nl[0].ChildNodes[i];
+				child = nl[0].ChildNodes[i];
 
-				if(valazon != null)
+				if(child != null)
 				{
-					String sValue = valazon.InnerText;
-					catnodeValue = ((XmlNode)valazon.Attributes.Item(0)).InnerText;
-					appnodeValue = ((XmlNode)valazon.Attributes.Item(1)).InnerText;
+					catnodeValue = child.Attributes.Item(0).InnerText;
+					appnodeValue = child.Attributes.Item(1).InnerText;
 				}
 				if(catnodeValue.Equals(catName) && appnodeValue.Equals(orgAppName))
 				{
-					if(valazon != null)
+					if(child != null)
 					{
-						nl[0].RemoveChild(valazon);
+						nl[0].RemoveChild(child);
 						// As in removePassword, stepping back re-reads the sibling that moved into
 						// the removed slot.
 						i--;
@@ -511,19 +509,19 @@ namespace BRITEVIA
 			try
 			{
 			XmlDocument xmldoc = getConnected();
-			XmlNode valazon;
+			XmlNode child;
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.APPLICATION);
 
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
-				valazon = nl[0].ChildNodes[i];
-				String sConnodeValue = valazon.InnerText;
-				String sCatnodeName = ((XmlNode)valazon.Attributes.Item(0)).InnerText;
+				child = nl[0].ChildNodes[i];
+				String sConnodeValue = child.InnerText;
+				String sCatnodeName = child.Attributes.Item(0).InnerText;
 				// txtToUpdate and catNm are compared against stored text, so both must be passed
 				// in encrypted form.
 				if(sConnodeValue != null && sConnodeValue.Equals(txtToUpdate) && sCatnodeName.Equals(catNm))
 				{
-					valazon.InnerText = newText;
+					child.InnerText = newText;
 				}
 			}
 			xmldoc.Save(m_strDir+m_strFileName);
@@ -538,17 +536,17 @@ namespace BRITEVIA
 		public void updateField(String txtToUpdate, String newText)
 		{
 			XmlDocument xmldoc = getConnected();
-			XmlNode valazon;
+			XmlNode child;
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.FIELDNAMES);
 
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
-				valazon = nl[0].ChildNodes[i];
+				child = nl[0].ChildNodes[i];
 				
-				String sNodeValue = valazon.InnerText;
+				String sNodeValue = child.InnerText;
 				if(sNodeValue != null && sNodeValue.Equals(txtToUpdate))
 				{
-					valazon.InnerText = newText;
+					child.InnerText = newText;
 				}
 			}
 			xmldoc.Save(m_strDir+m_strFileName);						
@@ -562,17 +560,17 @@ namespace BRITEVIA
 		public void updateCat(String txtToUpdate, String newText)
 		{
 			XmlDocument xmldoc = getConnected();
-			XmlNode valazon;
+			XmlNode child;
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.CATEGORY);
 
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
-				valazon = nl[0].ChildNodes[i];
-				String sNodeValue = valazon.InnerText;
+				child = nl[0].ChildNodes[i];
+				String sNodeValue = child.InnerText;
 				
 				if(sNodeValue != null && sNodeValue.Equals(txtToUpdate))
 				{
-					valazon.InnerText = newText;
+					child.InnerText = newText;
 				}
 			}
 			xmldoc.Save(m_strDir+m_strFileName);								
@@ -589,25 +587,25 @@ namespace BRITEVIA
 		public void updateSysPwd(String pwdtoggle, String newsyspwd)
 		{
 			XmlDocument xmldoc = getConnected();
-			XmlNode valazon;
+			XmlNode child;
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.SYSPWD);
 
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
-				valazon = nl[0].ChildNodes[i];
+				child = nl[0].ChildNodes[i];
 				
-				String sValue = valazon.InnerText;
+				String sValue = child.InnerText;
 				if(sValue != null)
 				{
 					// An empty string means leave this value unchanged. The same rule applies to
 					// the toggle below.
 					if(!newsyspwd.Equals(""))
 					{
-						valazon.InnerText = newsyspwd;
+						child.InnerText = newsyspwd;
 					}
 					if(!pwdtoggle.Equals(""))
 					{
-						((XmlNode)valazon.Attributes.Item(0)).InnerText = pwdtoggle;
+						child.Attributes.Item(0).InnerText = pwdtoggle;
 					}
 				}
 			}
@@ -622,21 +620,21 @@ namespace BRITEVIA
 		public void updatePref(String toggle, String time)
 		{
 			XmlDocument xmldoc = getConnected();
-			XmlNode valazon;
+			XmlNode child;
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.PREF);
 			
 			for(int i = 0; i < nl[0].ChildNodes.Count; i++)
 			{
-				valazon = nl[0].ChildNodes[i];
+				child = nl[0].ChildNodes[i];
 				// Preference attributes are positional: 0 is the toggle and 1 is the time. An
 				// empty argument leaves that attribute as it is.
 				if(!toggle.Equals(""))
 				{
-					((XmlNode)valazon.Attributes.Item(0)).InnerText = toggle;
+					child.Attributes.Item(0).InnerText = toggle;
 				}
 				if(!time.Equals(""))
 				{
-					((XmlNode)valazon.Attributes.Item(1)).InnerText = time;				
+					child.Attributes.Item(1).InnerText = time;				
 				}
 			}
 			xmldoc.Save(m_strDir+m_strFileName);						
@@ -775,8 +773,8 @@ namespace BRITEVIA
 		/// Reference reload
 		/// </summary>
 		/// <param name="lst">Listbox reference</param>
-		/// <param name="cryteria">search word</param>
-		public void searchApps(ref ListBox lst, String cryteria)
+		/// <param name="criteria">search word</param>
+		public void searchApps(ref ListBox lst, String criteria)
 		{
 			XmlDocument xmldoc = getConnected();
 
@@ -787,9 +785,9 @@ namespace BRITEVIA
 				// Matching is a case-insensitive substring test on the decrypted name. For
 				// example, "mail" matches "Gmail".
 				String name = en.decryptA(nl[0].ChildNodes[i].InnerText);
-				String sAppnode = ((XmlNode)nl[0].ChildNodes[i].Attributes.Item(0)).InnerText;
+				String sAppnode = nl[0].ChildNodes[i].Attributes.Item(0).InnerText;
 				
-				if(name != null && name.ToLower().IndexOf(cryteria.ToLower()) != -1)
+				if(name != null && name.ToLower().IndexOf(criteria.ToLower()) != -1)
 				{
 					// Each hit is shown as "application | category", both decrypted.
 					lst.Items.Add(name + " | " + en.decryptA(sAppnode));
@@ -880,8 +878,6 @@ namespace BRITEVIA
 			XmlNodeList data = xmld.GetElementsByTagName("Application");
 			XmlNodeList mdata = xmld.GetElementsByTagName("PJData");
 
-			Utils move = new Utils();
-			ArrayList alist = new ArrayList();
 			XmlNode node;
 
 			// k counts the Application sections matched so far under the PJData element. It
@@ -898,7 +894,7 @@ namespace BRITEVIA
 							node = data[k].ChildNodes[i];
 							// Imported files hold plain text, so each value is encrypted before it
 							// is stored, matching the rest of the data file.
-							String nodename = en.encryptA(((XmlNode)node.Attributes.Item(0)).InnerText);
+							String nodename = en.encryptA(node.Attributes.Item(0).InnerText);
 							String apps = en.encryptA(node.InnerText);					
 
 							if(apps != null && !apps.Equals(""))
@@ -926,8 +922,6 @@ namespace BRITEVIA
 		{
 			XmlNodeList data = xmld.GetElementsByTagName("Category");
 			XmlNodeList mdata = xmld.GetElementsByTagName("PJData");
-			Utils move = new Utils();
-			ArrayList alist = new ArrayList();
 			XmlNode node;
 
 			int k = 0;
@@ -965,7 +959,6 @@ namespace BRITEVIA
 		{
 			XmlNodeList data = xmld.GetElementsByTagName("Passwords");
 			XmlNodeList mdata = xmld.GetElementsByTagName("PJData");
-			Utils move = new Utils();
 			XmlNode node;
 			ArrayList alist = new ArrayList();
 			
@@ -987,9 +980,9 @@ namespace BRITEVIA
 							node = data[k].ChildNodes[i];
 							// The import reads attributes by position: 0 is the category, 1 the
 							// application and 2 the notes.
-							catNm = en.encryptA(((XmlNode)node.Attributes.Item(0)).InnerText);
-							appNm = en.encryptA(((XmlNode)node.Attributes.Item(1)).InnerText);
-							notes = en.encryptA(((XmlNode)node.Attributes.Item(2)).InnerText);
+							catNm = en.encryptA(node.Attributes.Item(0).InnerText);
+							appNm = en.encryptA(node.Attributes.Item(1).InnerText);
+							notes = en.encryptA(node.Attributes.Item(2).InnerText);
 							pwds = en.encryptA(node.InnerText);				
 							if(pwds != null && !pwds.Equals(""))
 							{
@@ -1040,18 +1033,9 @@ namespace BRITEVIA
 		public void setPwd(ref ArrayList addedValues, string catNm, string appNm, string notes)
 		{
 			XmlDocument xmldoc = getConnected();
-			XmlNode node, newxelem, root;
+			XmlNode node, newxelem;
 			 
 			XmlNodeList nl = xmldoc.GetElementsByTagName(FieldNms.PASSWORDS);
-			node = xmldoc.CreateNode(XmlNodeType.Element, FieldNms.PASSWORDS_SUB, "");
-			XmlAttribute newAttr = xmldoc.CreateAttribute(FieldNms.PASSWORDS_ATTR0);
-			XmlAttribute newAttr1 = xmldoc.CreateAttribute(FieldNms.PASSWORDS_ATTR1);
-			XmlAttribute newAttr2 = xmldoc.CreateAttribute(FieldNms.PASSWORDS_ATTR2);
-			newAttr.Value = catNm;
-			newAttr1.Value = appNm;
-			newAttr2.Value = notes;
-
-			root = xmldoc.DocumentElement;
 
 			try
 			{
@@ -1060,20 +1044,20 @@ namespace BRITEVIA
 					int iCalc = nl[0].ChildNodes.Count - 1;
 					node = xmldoc.CreateNode(XmlNodeType.Element, FieldNms.PASSWORDS_SUB, "");
 				
-					XmlAttribute newAttr01 = xmldoc.CreateAttribute(FieldNms.PASSWORDS_ATTR0);
+					XmlAttribute newAttr = xmldoc.CreateAttribute(FieldNms.PASSWORDS_ATTR0);
 					// The attributes are appended in category, application, notes order so that
 					// positional readers find the category first.
-					newAttr01.Value = appNm;
-					XmlAttribute newAttr11 = xmldoc.CreateAttribute(FieldNms.PASSWORDS_ATTR1);
-					newAttr11.Value = notes;
-					XmlAttribute newAttr21 = xmldoc.CreateAttribute(FieldNms.PASSWORDS_ATTR2);
-					newAttr21.Value = catNm;
+					newAttr.Value = appNm;
+					XmlAttribute newAttr1 = xmldoc.CreateAttribute(FieldNms.PASSWORDS_ATTR1);
+					newAttr1.Value = notes;
+					XmlAttribute newAttr2 = xmldoc.CreateAttribute(FieldNms.PASSWORDS_ATTR2);
+					newAttr2.Value = catNm;
 					
 					newxelem = nl[0].InsertAfter(node, nl[0].ChildNodes[iCalc]);
 					newxelem.InnerText = addedValues[i].ToString();
-					newxelem.Attributes.Append(newAttr21);
-					newxelem.Attributes.Append(newAttr01);
-					newxelem.Attributes.Append(newAttr11);
+					newxelem.Attributes.Append(newAttr2);
+					newxelem.Attributes.Append(newAttr);
+					newxelem.Attributes.Append(newAttr1);
 				}
 				xmldoc.Save(m_strDir+m_strFileName);						
 				// The list is cleared only after a successful save, so the next call starts
