@@ -816,50 +816,50 @@ namespace BRITEVIA
 			 int ncount = 2;   
 			 int num = 1;  
 			 for(int i = 0; i < nodeList[0].ChildNodes.Count; i++){
-				 string pwd = nodeList[0].ChildNodes[i].InnerText;   
+				 string dbstrings = nodeList[0].ChildNodes[i].InnerText;   
 				string cat =  en.decryptA(nodeList[0].ChildNodes[i].Attributes[0].InnerText);  
-				string prv = en.decryptA(nodeList[0].ChildNodes[i].Attributes[1].InnerText);  
+				string app = en.decryptA(nodeList[0].ChildNodes[i].Attributes[1].InnerText);  
 				string notes = en.decryptA(nodeList[0].ChildNodes[i].Attributes[2].InnerText);  
 				// Matches are compared after decrypting, against the plain text shown in the
 				// combos.
-				if(prv.Equals(appName) && cat.Equals(catName)){
+				if(app.Equals(appName) && cat.Equals(catName)){
 					//add label text here
 					switch(num){
 						case 1:
-							lblUpdateId.Text = en.decryptA(pwd);    
+							lblUpdateId.Text = en.decryptA(dbstrings);    
 							num += 1;  
 							break;
 						case 2:
-							txtUpdateUI.Text = en.decryptA(pwd); 
+							txtUpdateUI.Text = en.decryptA(dbstrings); 
 							num += 1;  
 							break;
 						case 3:
-							lblUpdatePwd.Text = en.decryptA(pwd); 
+							lblUpdatePwd.Text = en.decryptA(dbstrings); 
 							num += 1;  
 							break;
 						case 4:
-							txtUpdatePwd.Text = en.decryptA(pwd);    
+							txtUpdatePwd.Text = en.decryptA(dbstrings);    
 							num += 1;  
 							break;
 						case 5:
-							lblUpdateF1.Text = en.decryptA(pwd);    
+							lblUpdateF1.Text = en.decryptA(dbstrings);    
 							num += 1;  
 							break;
 						case 6:
-							txtUpdateF1.Text = en.decryptA(pwd);   
+							txtUpdateF1.Text = en.decryptA(dbstrings);   
 							num += 1;  
 							break;
 						case 7:
-							lblUpdateF2.Text = en.decryptA(pwd);   
+							lblUpdateF2.Text = en.decryptA(dbstrings);   
 							num += 1;  
 							break;
 						case 8:
-							txtUpdateF2.Text = en.decryptA(pwd); 
+							txtUpdateF2.Text = en.decryptA(dbstrings); 
 							num += 1;  
 							break;
 						case 9:
 							//create any custom field here
-							this.createControlsUpdate(en.decryptA(pwd), ref ncount);    
+							this.createControlsUpdate(en.decryptA(dbstrings), ref ncount);    
 							break;
 					}
 					// Empty notes and an empty app name do not overwrite what is already on
@@ -867,8 +867,8 @@ namespace BRITEVIA
 					if(notes != ""){
 						this.note.txtNotes.Text = notes;  
 					}
-					if(prv != ""){
-						this.txtUpdateNewApp.Text = prv;  
+					if(app != ""){
+						this.txtUpdateNewApp.Text = app;  
 					}
 					ncount += 1;  
 				}

@@ -770,17 +770,17 @@ namespace BRITEVIA
 			this.panelNewPwd.Visible = false;
 			// This is passed by ref and is overwritten by LoadSysPwd with the stored, encrypted
 			// flag.
-			string encrypt = "TRUE";
+			string pwdToggle = "TRUE";
 			// system password need to check
-			pwd = px.LoadSysPwd( ref encrypt );
+			pwd = px.LoadSysPwd( ref pwdToggle );
 
 			// With no stored system password, the panels and menus are left as they are, and
 			// no login is asked for.
 			if( !pwd.Equals("") )
 			{
-				// The encrypt value is true or false in string, and based on the returned value
+				// The toggle is true or false in string, and based on the returned value
 				// it needs to be decrypted and set the object.
-				if( en.decryptA( encrypt ) == "TRUE" || encrypt.Equals("") )
+				if( en.decryptA( pwdToggle ) == "TRUE" || pwdToggle.Equals("") )
 				{
 					this.panelLogin.Visible = true; 
 					this.menuItem1.Enabled = false;

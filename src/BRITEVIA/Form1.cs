@@ -108,7 +108,7 @@ namespace BRITEVIA
 
 			// This default is handed by reference to LoadSysPwd, which can replace it with the
 			// stored login flag.
-			string isThereaRecord = "TRUE"; // defaulting to TRUE
+			string pwdToggle = "TRUE"; // defaulting to TRUE
 
 			// The expiry check runs before anything is loaded. When the demo has ended, isDemoOver
 			// calls Application.Exit, which only closes the forms after this load handler
@@ -165,14 +165,14 @@ namespace BRITEVIA
 			
 			// Retreiving the Password for Login or Create new.
 			
-			pwd = px.LoadSysPwd(ref isThereaRecord);
+			pwd = px.LoadSysPwd(ref pwdToggle);
 
 			// An empty stored password means no password has been set up yet, so the new-password
 			// panel is shown in place of the login.
 			if(!pwd.Equals(""))
 			{
 				// check if login is true and is the first record.
-				if(en.decryptA(isThereaRecord) == "TRUE" || isThereaRecord.Equals(""))
+				if(en.decryptA(pwdToggle) == "TRUE" || pwdToggle.Equals(""))
 				{
 					// its turned on bring up Login panel
 					panelLogin.Top = 0;
@@ -414,14 +414,14 @@ namespace BRITEVIA
 		// This functions appends the correct card functions to a form after tabs changes
 		private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			// Int variables to determine the form size when dispose is called.
-			int y_Size = txtUpdateF2.Location.Y;
+			// Int variables to determine where dispose puts the buttons back.
+			int updateRowY = txtUpdateF2.Location.Y;
 			// Both values are Y coordinates. They give the base rows of the update and add tabs
 			// that disposeControls uses.
-			int x_Size = txtAddF3.Location.Y;
+			int addRowY = txtAddF3.Location.Y;
 
 			// dispose of the grid and panel elements when you change the tabs
-			Utils.disposeControls(y_Size, x_Size, ref al_std_txt_elms, ref al_label, ref al_texbox, ref al_texbox_u, ref al_label_u, 
+			Utils.disposeControls(updateRowY, addRowY, ref al_std_txt_elms, ref al_label, ref al_texbox, ref al_texbox_u, ref al_label_u, 
 									ref tbox_al_add, ref tbox_al_update, ref lbs_al_add, ref lbs_al_update, ref al_note_pictures, ref buttonNames);
 
 			// clears out the labels ensures the are the default values that you set in the pda.
@@ -476,9 +476,9 @@ namespace BRITEVIA
 		{
 			//Show the open file dialog box
 			openFileDialog1.Filter = "Data File (*.dat)|*.dat";
-			openFileDialog1.FileName = "P887D.dat";
+			openFileDialog1.FileName = FieldNms.FILE_NAME;
 			openFileDialog1.ShowDialog();
-			string filename = openFileDialog1.FileName.ToString();
+			string filename = openFileDialog1.FileName;
 
 			// Paths shorter than 10 characters are ignored, so the text box keeps its previous
 			// value.
@@ -534,11 +534,10 @@ namespace BRITEVIA
 			if(catsbox.SelectedIndex != 0)
 			{
 				setUpAppCombobox(ref appsbox);
-				ComboBox [] cbs = null;  
 				// Category names are stored encrypted, so the lookup key is encrypted before
 				// LoadApps compares it.
 				string catName = en.encryptA(catsbox.Text);
-				cbs = new ComboBox[1] { appsbox }; // array object 
+				ComboBox[] cbs = new ComboBox[1] { appsbox }; // array object 
 				px.LoadApps(ref cbs, catName);
 				
 			}
@@ -552,11 +551,11 @@ namespace BRITEVIA
 			// this function fires when the second dowdownlist moves over in value. 
 			if(cboSearchApp.SelectedIndex != 0)
 			{
-				int x_Size = txtAddF3.Location.Y;
-				int y_Size = txtUpdateF2.Location.Y;
+				int addRowY = txtAddF3.Location.Y;
+				int updateRowY = txtUpdateF2.Location.Y;
 
 				// dispose of the grid and panel elements when you change the apps
-				Utils.disposeControls(y_Size, x_Size, ref al_std_txt_elms, ref al_label, ref al_texbox, ref al_texbox_u, ref al_label_u, 
+				Utils.disposeControls(updateRowY, addRowY, ref al_std_txt_elms, ref al_label, ref al_texbox, ref al_texbox_u, ref al_label_u, 
 					ref buttonNames, ref tbox_al_add, ref tbox_al_update, ref lbs_al_add, ref lbs_al_update, ref al_note_pictures);
 
 				// clears out the labels ensures the are the default values that you set in the database.
