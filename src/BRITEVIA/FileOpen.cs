@@ -92,19 +92,19 @@ namespace BRITEVIA {
 			XmlDocument settingDoc = px.getConnected();
 			string pwds = "";
 			XmlNodeList nodelist = settingDoc.GetElementsByTagName(FieldNms.PASSWORDS);
-			string field = "";
+			string lastApp = "";
 			for (int i = 0; i < nodelist[0].ChildNodes.Count; i++)
 			{
 				string str = en.decryptA(nodelist[0].ChildNodes[i].InnerText);
-				string fields = en.decryptA(nodelist[0].ChildNodes[i].Attributes[1].InnerText);
-				if (!fields.Equals(field))
+				string app = en.decryptA(nodelist[0].ChildNodes[i].Attributes[1].InnerText);
+				if (!app.Equals(lastApp))
 				{
-					field = fields;
-					str = "\n" + fields + "," + str;
+					lastApp = app;
+					str = "\n" + app + "," + str;
 				}
 				if (str != null)
 				{
-					if (fields.Equals(field))
+					if (app.Equals(lastApp))
 					{
 						pwds += str + ",";
 					}
@@ -118,13 +118,13 @@ namespace BRITEVIA {
 		/// <param name="fileName"></param>
 		public void exportFile(string fileName)
 		{
-			string pwds_ = LoadPwd();
+			string pwds = LoadPwd();
 
 			// Create a file to write to.
 			Byte[] info;
 			using (FileStream fs = File.Create(fileName))
 			{
-				info = (new UTF8Encoding(true)).GetBytes(pwds_);
+				info = (new UTF8Encoding(true)).GetBytes(pwds);
 				fs.Write(info, 0, info.Length);
 			}
 		}
