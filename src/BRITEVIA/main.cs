@@ -24,28 +24,25 @@ namespace BRITEVIA {
    }
    public class Encrypt {
       public string encryptA(string str) {
-         Encrypt encryption = new Encrypt();
-         char[] exip = str.ToCharArray();
          String returnString = "";
          for (int i = 0; i < str.Length; i++) {
-            returnString += encryption.crypto(str[i] + i);
+            returnString += crypto(str[i] + i);
          }
          return returnString;
       }
       public string decryptA(string str) {
-         Encrypt encryption = new Encrypt();
          int decrypted;
          int jumpOffset = 0;
          String returnString = "";
 
          for (int i = 0; i <= (str.Length - 2); i++) {
             if (((i % 2) == 0) && (i != 0)) {
-               decrypted = encryption.decrypto(str.Substring(i, 2));
+               decrypted = decrypto(str.Substring(i, 2));
                decrypted -= jumpOffset;
                returnString += (char) decrypted;
                jumpOffset += 1;
             } else if (i == 0) {
-               decrypted = encryption.decrypto(str.Substring(i, 2));
+               decrypted = decrypto(str.Substring(i, 2));
                returnString += ((char)decrypted);
                jumpOffset += 1;
             }
@@ -292,7 +289,7 @@ namespace BRITEVIA {
             num = 32;
          }
 
-         switch ((int)num) {
+         switch (num) {
             case 32: value = "5f"; break;
             case 33: value = "x2"; break;
             case 34: value = "d8"; break;
