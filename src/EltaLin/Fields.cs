@@ -14,7 +14,7 @@ namespace EltaLin
 		private BRITEVIA.Demo demo;
 		public string newFldName = "";
 
-		private System.Windows.Forms.ListBox[] cboboxfields;
+		private System.Windows.Forms.ListBox[] lstboxfields;
 		private System.Windows.Forms.Panel panel1;
 		public System.Windows.Forms.TextBox txtFieldName;
 		private System.Windows.Forms.Button butFieldDelete;
@@ -188,8 +188,8 @@ namespace EltaLin
 
 		private void loadFields() 
 		{
-			cboboxfields = new ListBox[] { lstFields };
-			px.LoadFields(ref cboboxfields);
+			lstboxfields = new ListBox[] { lstFields };
+			px.LoadFields(ref lstboxfields);
 			demo = new BRITEVIA.Demo();
 		}
 
