@@ -31,9 +31,8 @@ namespace BRITEVIA
             if (!File.Exists(m_strDir + m_strFileName))
             {
                 en = new Encrypt();
-                System.Xml.XmlTextWriter xmlWrite = null;
                 // A null encoding makes XmlTextWriter write UTF-8.
-                xmlWrite = new System.Xml.XmlTextWriter(m_strDir + m_strFileName, null);
+                System.Xml.XmlTextWriter xmlWrite = new System.Xml.XmlTextWriter(m_strDir + m_strFileName, null);
                 try
                 {
                     xmlWrite.Formatting = System.Xml.Formatting.Indented;
