@@ -25,8 +25,8 @@ namespace BRITEVIA
 		// dynamic controls and the values of an entry
 		private ArrayList al_std_txt_elms = new ArrayList();
 		private ArrayList al_label = new ArrayList();
-		private ArrayList al_texbox = new ArrayList();
-		private ArrayList al_texbox_u = new ArrayList();
+		private ArrayList al_textbox = new ArrayList();
+		private ArrayList al_textbox_u = new ArrayList();
 		private ArrayList al_label_u = new ArrayList();
 		private ArrayList tbox_al_add = new ArrayList();
 		private ArrayList tbox_al_update = new ArrayList();

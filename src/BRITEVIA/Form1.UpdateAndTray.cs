@@ -236,7 +236,7 @@ namespace BRITEVIA
 			tb.Width = 344; 
 			tb.Height = 20;
 			tb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			al_texbox_u.Add(tb);
+			al_textbox_u.Add(tb);
 			this.panel6.Controls.Add( tb );
 			// The add-more-fields button is moved one row below the newest textbox. For example,
 			// with yu at 80 it lands at txtUpdateF2's Y + 120.
@@ -320,10 +320,10 @@ namespace BRITEVIA
 						// The controls built by createtextbox and createlabels are collected the
 						// same way, again relying on the label and textbox lists being equal in
 						// length.
-						for( int i = 0; i < al_texbox_u.Count; i++ )
+						for( int i = 0; i < al_textbox_u.Count; i++ )
 						{							
 							Label lbs = (Label)al_label_u[i];
-							TextBox tb = (TextBox)al_texbox_u[i];
+							TextBox tb = (TextBox)al_textbox_u[i];
 							if( !tb.Text.Equals("") )
 							{
 								addedValues_update.Add( en.encryptA( lbs.Text.Trim() )	);
@@ -348,7 +348,7 @@ namespace BRITEVIA
 						// top.
 						this.clearNewFields( currLoc1, ref lbs_al_update, ref tbox_al_update, ref this.butAddMoreFields_U, ref this.panel1 );
 
-						Utils.disposeControls( currLoc1, currLoc2, ref al_std_txt_elms, ref al_label, ref al_texbox, ref al_texbox_u, ref al_label_u,
+						Utils.disposeControls( currLoc1, currLoc2, ref al_std_txt_elms, ref al_label, ref al_textbox, ref al_textbox_u, ref al_label_u,
 							ref tbox_al_add, ref tbox_al_update, ref lbs_al_add, ref lbs_al_update, ref al_note_pictures, ref buttonNames );
 
 						this.clearLabelFields();

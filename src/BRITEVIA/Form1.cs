@@ -421,7 +421,7 @@ namespace BRITEVIA
 			int addRowY = txtAddF3.Location.Y;
 
 			// dispose of the grid and panel elements when you change the tabs
-			Utils.disposeControls(updateRowY, addRowY, ref al_std_txt_elms, ref al_label, ref al_texbox, ref al_texbox_u, ref al_label_u, 
+			Utils.disposeControls(updateRowY, addRowY, ref al_std_txt_elms, ref al_label, ref al_textbox, ref al_textbox_u, ref al_label_u, 
 									ref tbox_al_add, ref tbox_al_update, ref lbs_al_add, ref lbs_al_update, ref al_note_pictures, ref buttonNames);
 
 			// clears out the labels ensures the are the default values that you set in the pda.
@@ -555,7 +555,7 @@ namespace BRITEVIA
 				int updateRowY = txtUpdateF2.Location.Y;
 
 				// dispose of the grid and panel elements when you change the apps
-				Utils.disposeControls(updateRowY, addRowY, ref al_std_txt_elms, ref al_label, ref al_texbox, ref al_texbox_u, ref al_label_u, 
+				Utils.disposeControls(updateRowY, addRowY, ref al_std_txt_elms, ref al_label, ref al_textbox, ref al_textbox_u, ref al_label_u, 
 					ref buttonNames, ref tbox_al_add, ref tbox_al_update, ref lbs_al_add, ref lbs_al_update, ref al_note_pictures);
 
 				// clears out the labels ensures the are the default values that you set in the database.
@@ -742,7 +742,7 @@ namespace BRITEVIA
                 tb.Text = dbstrings;
                 tb.Width = 352;
                 tb.Height = 20;
-                al_texbox.Add(tb);
+                al_textbox.Add(tb);
                 this.tabPage8.Controls.Add(tb);
                 y += 40;
             }

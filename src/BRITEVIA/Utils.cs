@@ -286,7 +286,7 @@ namespace BRITEVIA
         /// <param name="buttonLoc">The button .Y[above] location for the dymanic controls</param>
         /// <param name="al_std_txt">The standard arraylist that holds a reference to the textboxes that aren't clearly dynamic</param>
         /// <param name="al_label">the array controls for the labels</param>
-        /// <param name="al_texbox">the array controls for the textfields</param>
+        /// <param name="al_textbox">the array controls for the textfields</param>
         /// <param name="al_textbox_u">the array of controls for the textfields on the update screen</param>
         /// <param name="al_label_u">The array of controls for the labels on the update screen</param>
         /// <param name="butNames">the buttons that will be moved in bulk to the specified locations</param>
@@ -296,7 +296,7 @@ namespace BRITEVIA
         /// <param name="lbs_al_update">the update labels</param>
         /// <param name="al_note_pictures">the note pictures</param>
         public static void disposeControls(int buttonUpdateLoc, int buttonLoc, ref ArrayList al_std_txt, 
-            ref ArrayList al_label, ref ArrayList al_texbox, ref ArrayList al_textbox_u, ref ArrayList al_label_u, 
+            ref ArrayList al_label, ref ArrayList al_textbox, ref ArrayList al_textbox_u, ref ArrayList al_label_u, 
             ref Button[] butNames, ref ArrayList tbox_al_add, ref ArrayList tbox_al_update, ref ArrayList lbs_al_add, 
             ref ArrayList lbs_al_update, ref ArrayList al_note_pictures)
         {
@@ -345,11 +345,11 @@ namespace BRITEVIA
          
 
 
-            if (al_texbox.Count > 0)
+            if (al_textbox.Count > 0)
             {
-                for (int x = 0; x < al_texbox.Count; x++)
+                for (int x = 0; x < al_textbox.Count; x++)
                 {
-                    TextBox z = (TextBox)al_texbox[x];
+                    TextBox z = (TextBox)al_textbox[x];
                     z.Dispose();
                 }
             }
@@ -424,7 +424,7 @@ namespace BRITEVIA
             al_note_pictures.Clear();
             al_label_u.Clear();
             al_label.Clear();
-            al_texbox.Clear();
+            al_textbox.Clear();
             al_textbox_u.Clear();
 
             tbox_al_update.Clear();
@@ -443,7 +443,7 @@ namespace BRITEVIA
         //Add More Fields 
         //**********************************************************
 
-        public static void disposeControls(int buttonUpdateLoc, int buttonLoc, ref ArrayList al_std_txt, ref ArrayList al_label, ref ArrayList al_texbox, 
+        public static void disposeControls(int buttonUpdateLoc, int buttonLoc, ref ArrayList al_std_txt, ref ArrayList al_label, ref ArrayList al_textbox, 
             ref ArrayList al_textbox_u, ref ArrayList al_label_u, 
              ref ArrayList tbox_al_add, ref ArrayList tbox_al_update, ref ArrayList lbs_al_add, ref ArrayList lbs_al_update, ref ArrayList al_note_pictures, 
             ref Button[] butNames)
@@ -487,11 +487,11 @@ namespace BRITEVIA
             }
 
 
-            if (al_texbox.Count > 0)
+            if (al_textbox.Count > 0)
             {
-                for (int x = 0; x < al_texbox.Count; x++)
+                for (int x = 0; x < al_textbox.Count; x++)
                 {
-                    TextBox z = (TextBox)al_texbox[x];
+                    TextBox z = (TextBox)al_textbox[x];
                     z.Dispose();
                 }
             }
@@ -558,7 +558,7 @@ namespace BRITEVIA
             al_note_pictures.Clear();
             al_label_u.Clear();
             al_label.Clear();
-            al_texbox.Clear();
+            al_textbox.Clear();
             al_textbox_u.Clear();
 
             tbox_al_update.Clear();
